@@ -81,7 +81,7 @@ namespace LeftMeHere
                 directionalMomentum.Y += GRAVITY_PULL*deltaTime*60;
             }
             // apply idleness slowdown of momentum horizontally
-            directionalMomentum.X *= IDLENESS_MULTIPLIER*deltaTime*60;
+            directionalMomentum.X *= System.MathF.Pow(IDLENESS_MULTIPLIER, deltaTime*60);
             // apply resulting momentum to entity position
             targetEntity.X += (int)(directionalMomentum.X * 60 * deltaTime);
             targetEntity.Y += (int)(directionalMomentum.Y * 60 * deltaTime);

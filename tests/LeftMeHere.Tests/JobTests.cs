@@ -57,6 +57,14 @@ namespace LeftMeHere.Tests
 
             Step(player, 60);
             Assert.Equal(880, player.position.Bottom);
+
+            // at 30 frames a second a step to the right also comes to rest
+            player.ComputeMovement(new[] { Keys.D }, 2 * FRAME);
+            for (int i = 0; i < 30; i++)
+            {
+                player.ComputeMovement(new Keys[0], 2 * FRAME);
+            }
+            Assert.InRange(player.X, 1, 100);
         }
 
         [Fact]
