@@ -6,20 +6,20 @@ namespace LeftMeHere
         private Vector2 directionalMomentum;
         private readonly float GRAVITY_PULL = 2.7f;
         private readonly float MAX_GRAVITY_PULL = 28f;
-        private readonly float VERTICAL_FORCE_PER_APPLICATION = 2.6f;
-        private readonly float MAX_VERTICAL_FORCE = 22f;
+        private readonly float HORIZONTAL_FORCE_PER_APPLICATION = 2.6f;
+        private readonly float MAX_HORIZONTAL_FORCE = 22f;
         private readonly float UPWARD_FORCE_ON_APPLICATION = 10f;
         private readonly float MAX_UPWARD_FORCE = 26f;
         private readonly float IDLENESS_MULTIPLIER = 0.85f;
 
 
         public Momentum() { }
-        public Momentum(float GRAVITY_PULL, float MAX_GRAVITY_PULL, float VERTICAL_FORCE_PER_APPLICATION, float MAX_VERTICAL_FORCE, float UPWARD_FORCE_ON_APPLICATION, float MAX_UPWARD_FORCE, float IDLENESS_MULTIPLIER)
+        public Momentum(float GRAVITY_PULL, float MAX_GRAVITY_PULL, float HORIZONTAL_FORCE_PER_APPLICATION, float MAX_HORIZONTAL_FORCE, float UPWARD_FORCE_ON_APPLICATION, float MAX_UPWARD_FORCE, float IDLENESS_MULTIPLIER)
         {
             this.GRAVITY_PULL = GRAVITY_PULL;
             this.MAX_GRAVITY_PULL = MAX_GRAVITY_PULL;
-            this.VERTICAL_FORCE_PER_APPLICATION = VERTICAL_FORCE_PER_APPLICATION;
-            this.MAX_VERTICAL_FORCE = MAX_VERTICAL_FORCE;
+            this.HORIZONTAL_FORCE_PER_APPLICATION = HORIZONTAL_FORCE_PER_APPLICATION;
+            this.MAX_HORIZONTAL_FORCE = MAX_HORIZONTAL_FORCE;
             this.UPWARD_FORCE_ON_APPLICATION = UPWARD_FORCE_ON_APPLICATION;
             this.MAX_UPWARD_FORCE = MAX_UPWARD_FORCE;
             this.IDLENESS_MULTIPLIER = IDLENESS_MULTIPLIER;
@@ -52,24 +52,24 @@ namespace LeftMeHere
         }
         public void ApplyForceLeft(float deltaTime)
         {
-            if (-directionalMomentum.X <= MAX_VERTICAL_FORCE - VERTICAL_FORCE_PER_APPLICATION*60*deltaTime)
+            if (-directionalMomentum.X <= MAX_HORIZONTAL_FORCE - HORIZONTAL_FORCE_PER_APPLICATION*60*deltaTime)
             {
-                directionalMomentum.X -= VERTICAL_FORCE_PER_APPLICATION*60*deltaTime;
+                directionalMomentum.X -= HORIZONTAL_FORCE_PER_APPLICATION*60*deltaTime;
             }
             else
             {
-                directionalMomentum.X = -MAX_VERTICAL_FORCE;
+                directionalMomentum.X = -MAX_HORIZONTAL_FORCE;
             }
         }
         public void ApplyForceRight(float deltaTime)
         {
-            if (directionalMomentum.X <= MAX_VERTICAL_FORCE - VERTICAL_FORCE_PER_APPLICATION*60*deltaTime)
+            if (directionalMomentum.X <= MAX_HORIZONTAL_FORCE - HORIZONTAL_FORCE_PER_APPLICATION*60*deltaTime)
             {
-                directionalMomentum.X += VERTICAL_FORCE_PER_APPLICATION*60*deltaTime;
+                directionalMomentum.X += HORIZONTAL_FORCE_PER_APPLICATION*60*deltaTime;
             }
             else
             {
-                directionalMomentum.X = MAX_VERTICAL_FORCE;
+                directionalMomentum.X = MAX_HORIZONTAL_FORCE;
             }
         }
 
