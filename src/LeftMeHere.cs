@@ -47,8 +47,8 @@ namespace LeftMeHere
 
         SpriteFont zilla;
         SpriteFont zillaMedium;
-        SpriteFont droid;
-        SpriteFont droidLarge;
+        SpriteFont bpDots;
+        SpriteFont bpDotsLarge;
 
         Vector2 debugPosition;
         Vector2 timePosition;
@@ -82,8 +82,8 @@ namespace LeftMeHere
             // Load Fonts
             zilla = Content.Load<SpriteFont>("ZillaFont/ZillaSlab-Regular");
             zillaMedium = Content.Load<SpriteFont>("ZillaFont/ZillaSlab-Medium");
-            droid = Content.Load<SpriteFont>("bpDots/bpdots-unicasesquare-bold");
-            droidLarge = Content.Load<SpriteFont>("bpDots/bpdots-unicasesquare-bold-large");
+            bpDots = Content.Load<SpriteFont>("bpDots/bpdots-unicasesquare-bold");
+            bpDotsLarge = Content.Load<SpriteFont>("bpDots/bpdots-unicasesquare-bold-large");
 
             // Load Textures 
             t_background = Content.Load<Texture2D>("images/gameBackgroundJPG");
@@ -123,7 +123,7 @@ namespace LeftMeHere
             timePosition = new Vector2(93f, 70f);
            
             timerBackPosition = new Rectangle(53, 62, 180, 73);
-            timerBaseSize = droid.MeasureString("00:00");
+            timerBaseSize = bpDots.MeasureString("00:00");
             screen = new Rectangle(0, 0, 1920, SCREENHEIGHT);
         }
 
@@ -150,7 +150,7 @@ namespace LeftMeHere
             CheckTimerGameState();
             timeTracker.UpdateTime(deltaTime, timerIsActive);
             // Time has to align in the same space regardless build of time string
-            timerOffsetX = (timerBaseSize.X - droid.MeasureString(timeTracker.Time).X) / 2;
+            timerOffsetX = (timerBaseSize.X - bpDots.MeasureString(timeTracker.Time).X) / 2;
 
             ManageEndscreen(mainGameLoop);
 
@@ -173,13 +173,13 @@ namespace LeftMeHere
 
             // Timer and String stuff
             _spriteBatch.Draw(t_timerBack, timerBackPosition, Color.White);
-             _spriteBatch.DrawString(droid, timeTracker.Time, timePosition + new Vector2(timerOffsetX, 0), Color.White);
+             _spriteBatch.DrawString(bpDots, timeTracker.Time, timePosition + new Vector2(timerOffsetX, 0), Color.White);
 
             // Draw Endscreen if it has been reached
             if (!mainGameLoop)
             {
                 _spriteBatch.DrawString(zillaMedium, endScreenText, endScreenTextPosition, endScreenFontColor);
-                _spriteBatch.DrawString(droidLarge, timeTracker.Time, endScreenTimePosition, endScreenFontColor);
+                _spriteBatch.DrawString(bpDotsLarge, timeTracker.Time, endScreenTimePosition, endScreenFontColor);
                 _spriteBatch.DrawString(zillaMedium, endScreenRetryText, endScreenRetryPosition, endScreenFontColor);
             }
 
