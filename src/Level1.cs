@@ -21,19 +21,19 @@ namespace LeftMeHere
             Finish
         }
 
-        TextureType X;
-        TextureType A = new TextureType("images/TextureA", 250, 250);
-        TextureType B = new TextureType("images/TextureB", 100, 250);
-        TextureType C = new TextureType("images/TextureC", 250, 100);
-        TextureType D = new TextureType("images/TextureGround", 1920, 400);
-        TextureType E = new TextureType("images/TextureFinWorldEnt", 600, 350);
-        TextureType F = new TextureType("images/TextureStartingArea", 1250, 700);
-        TextureType G = new TextureType("images/TextureLeftLevelEnd", 750, 750);
-        TextureType H = new TextureType("images/TexturePlant", 137, 174);
-        TextureType I = new TextureType("images/TextureControls", 250, 250);
-        TextureType J = new TextureType("images/gameStartsHere", 250, 250);
-        TextureType K = new TextureType("images/impressum", 695, 64);
-        TextureType L = new TextureType("images/Finish", 304, 109);
+        TextureType noTexture;
+        TextureType textureA = new TextureType("images/TextureA", 250, 250);
+        TextureType textureB = new TextureType("images/TextureB", 100, 250);
+        TextureType textureC = new TextureType("images/TextureC", 250, 100);
+        TextureType textureGround = new TextureType("images/TextureGround", 1920, 400);
+        TextureType textureFinWorldEnt = new TextureType("images/TextureFinWorldEnt", 600, 350);
+        TextureType textureStartingArea = new TextureType("images/TextureStartingArea", 1250, 700);
+        TextureType textureLeftLevelEnd = new TextureType("images/TextureLeftLevelEnd", 750, 750);
+        TextureType texturePlant = new TextureType("images/TexturePlant", 137, 174);
+        TextureType textureControls = new TextureType("images/TextureControls", 250, 250);
+        TextureType gameStartsHere = new TextureType("images/gameStartsHere", 250, 250);
+        TextureType impressum = new TextureType("images/impressum", 695, 64);
+        TextureType finish = new TextureType("images/Finish", 304, 109);
 
         public Level1()
         {
@@ -42,7 +42,7 @@ namespace LeftMeHere
             worldTextureList = new List<EntityTextured>();
             textureDataList = new List<TextureData>();
             totalWorldHeight = 20000;
-            textureTypes = new TextureType[] { X, A, B, C, D, E, F, G, H, I, J, K, L};
+            textureTypes = new TextureType[] { noTexture, textureA, textureB, textureC, textureGround, textureFinWorldEnt, textureStartingArea, textureLeftLevelEnd, texturePlant, textureControls, gameStartsHere, impressum, finish};
 
 
             objectDataList.Add(new ObjectData((int)Tex.TextureGround, 0, (int)19800, new int [] {}));
