@@ -13,7 +13,7 @@ namespace LeftMeHere
         EntityTextured[] drawTheseEntities;
         TimeTracker timeTracker;
         CameraManager cameraManager;
-        const int SCREENHEIGHT = (int) 1080;
+        const int SCREENHEIGHT = 1080;
 
         Texture2D t_background;
         Texture2D t_playerCharacter;
@@ -67,8 +67,8 @@ namespace LeftMeHere
         protected override void Initialize()
         {
             base.Initialize();
-            _graphics.PreferredBackBufferWidth = (int) 1920;
-            _graphics.PreferredBackBufferHeight = (int) SCREENHEIGHT;
+            _graphics.PreferredBackBufferWidth = 1920;
+            _graphics.PreferredBackBufferHeight = SCREENHEIGHT;
             _graphics.IsFullScreen = true;
             _graphics.ApplyChanges();
         }
@@ -95,8 +95,8 @@ namespace LeftMeHere
 
             drawTheseEntities = new EntityTextured[] { };
             
-            playerCharacter = new EntityMovable(new Rectangle((int) 400, (int) 650, (int) 80, (int) 160), t_playerCharacter, null);
-            background = new EntityTextured(new Rectangle((int) 0, (int) -2000, (int) 1920, (int) 3500), t_background);
+            playerCharacter = new EntityMovable(new Rectangle(400, 650, 80, 160), t_playerCharacter, null);
+            background = new EntityTextured(new Rectangle(0, -2000, 1920, 3500), t_background);
 
             // Load Level Data from Document
             Level1 myLevel = new Level1();

@@ -311,7 +311,7 @@ namespace LeftMeHere
                         return false;
                     }
 
-                    yDiff = (int)((position.Y + position.Height) - currentEntity.Y);
+                    yDiff = (position.Y + position.Height) - currentEntity.Y;
                     xDiff = (int)(momentum.X * (yDiff / momentum.Y));
                     break;
 
@@ -321,7 +321,7 @@ namespace LeftMeHere
                         return false;
                     }
 
-                    xDiff = -(int)((currentEntity.X + currentEntity.Width) - position.X);
+                    xDiff = -((currentEntity.X + currentEntity.Width) - position.X);
                     yDiff = (int)(momentum.Y * (xDiff / momentum.X));
                     break;
 
@@ -331,7 +331,7 @@ namespace LeftMeHere
                         return false;
                     }
 
-                    yDiff = -(int)((currentEntity.Y + currentEntity.Height) - position.Y);
+                    yDiff = -((currentEntity.Y + currentEntity.Height) - position.Y);
                     xDiff = (int)(momentum.X * (yDiff / momentum.Y));
                     break;
 
@@ -341,7 +341,7 @@ namespace LeftMeHere
                         return false;
                     }
 
-                    xDiff = (int)(position.X + position.Width - currentEntity.X);
+                    xDiff = position.X + position.Width - currentEntity.X;
                     yDiff = (int)(momentum.Y * (xDiff / momentum.X));
                     break;
                 default:
