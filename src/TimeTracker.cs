@@ -29,6 +29,6 @@ namespace LeftMeHere
             }
         }
 
-        public string Time { get => String.Format("{0:00}:{1:00}", minutes, Math.Max(seconds, 0f)); private set { } }
+        public string Time { get => String.Format("{0:00}:{1:00}", minutes, Math.Max(seconds, 0f)); }
     }
 }
